@@ -21,8 +21,59 @@ namespace Infragistics.Win.UltraWinGrid
     /// for each level. When working in flat mode there
 	/// will only be one band in the collection. 
 	/// </summary>
+	[Serializable]
 	public partial class UltraGridBand : Infragistics.Shared.KeyedSubObjectBase, ISelectionStrategyProvider, ISerializable
     {
+
+        /// <summary>
+        /// Creates a band with no columns.
+        /// </summary>
+        public UltraGridBand()
+        {
+            this.Columns = new ColumnsCollection( this );
+        }
+
+        /// <summary>
+        /// Reads a band saved by GetObjectData.
+        /// </summary>
+        protected UltraGridBand( SerializationInfo info, StreamingContext context )
+        {
+            this.Key = info.GetString( "Key" );
+            this.Columns = (ColumnsCollection)info.GetValue( "Columns", typeof( ColumnsCollection ) );
+            this.UseRowLayout = info.GetBoolean( "UseRowLayout" );
+        }
+
+        public ColumnsCollection Columns { get; private set; }
+
+        /// <summary>
+        /// When true, the columns are placed by their RowLayoutColumnInfo rather than by their headers' VisiblePosition.
+        /// </summary>
+        public bool UseRowLayout { get; set; }
+
+        void ISerializable.GetObjectData( SerializationInfo info, StreamingContext context )
+        {
+            info.AddValue( "Key", this.Key );
+            info.AddValue( "Columns", this.Columns );
+            info.AddValue( "UseRowLayout", this.UseRowLayout );
+        }
+
+        /// <summary>
+        /// Returns the columns with a TabIndex first, in TabIndex order, then the rest in the default order.
+        /// </summary>
+        public UltraGridColumn[] GetTabOrderedColumns()
+        {
+            ArrayList defaultOrderColumns = new ArrayList( this.Columns );
+
+            if ( this.UseRowLayout )
+                defaultOrderColumns.Sort( new LayoutColumnPositionComparer() );
+            else
+                defaultOrderColumns.Sort( new ColumnVisiblePositionComparer() );
+
+            ArrayList tabOrderedColumns = new ArrayList( defaultOrderColumns );
+            tabOrderedColumns.Sort( new TabIndexComparer( defaultOrderColumns ) );
+
+            return (UltraGridColumn[])tabOrderedColumns.ToArray( typeof( UltraGridColumn ) );
+        }
 
     #region TabIndexComparer
 
