@@ -58,7 +58,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// Returns the columns with a TabIndex first, in TabIndex order, then the rest in the default order.
+        /// Returns the columns with a TabIndex first, in TabIndex order, then the rest by visible position, or by row-layout position when UseRowLayout is set.
         /// </summary>
         public UltraGridColumn[] GetTabOrderedColumns()
         {
