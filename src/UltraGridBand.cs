@@ -99,8 +99,6 @@ namespace Infragistics.Win.UltraWinGrid
 
             Debug.Assert( null != column1 && null != column2, "Invalid colunms in TabIndexComparer" );
 
-            UltraGridBand band = column1.Band;
-
             int tabIndex1 = column1.TabIndex;
 			int tabIndex2 =column2.TabIndex;
 
