@@ -230,12 +230,11 @@ namespace Infragistics.Win.UltraWinGrid
                 // with indexes 5 and 3 sort as 3, then 5.
                 if (visPos1 == visPos2)
                 {
-                    int colIndex1 = x_col.Index;
-                    return colIndex1.CompareTo(y_col.Index);
+                    return x_col.Index.CompareTo(y_col.Index);
                 }
 
                 
-                return x_col.Header.VisiblePosition.CompareTo(y_col.Header.VisiblePosition);
+                return visPos1.CompareTo(visPos2);
             }
 
             #endregion
